@@ -28,6 +28,7 @@ public partial class frmACSwitcher : RadForm
     private readonly List<RadButton?> lstButtons; //Account buttons
     private string currentWindowName = string.Empty;
     private int currentThemeInt = 0;
+    private static readonly string[] themeNames = { "CrystalDark", "Desert", "Aqua", "Crystal", "Material" };  //In the order of currentThemeInt
     private static readonly Font fntStandardButton = new Font(new FontFamily("Tahoma"), 9.25f);
     private static Font fntFocusedButton = new Font(new FontFamily("Tahoma"), 10.55f, FontStyle.Bold);
     private bool mouseIsDown = false;
@@ -161,7 +162,22 @@ public partial class frmACSwitcher : RadForm
 
     private void ChangeControlsToTheme(int themeInt)
     {
-
+        try
+        {
+            var themeName = themeNames[themeInt];
+            ThemeName = themeName;
+            pnlSide.ThemeName = themeName;
+            btnMove.ThemeName = themeName;
+            btnSettings.ThemeName = themeName;
+            btnHelp.ThemeName = themeName;
+            rcmMenu.ThemeName = themeName;
+            if (closeButton != null)
+                closeButton.ThemeName = themeName;
+            foreach (var btn in lstButtons)
+                btn.ThemeName = themeName;
+        }
+        catch (Exception ex)
+        { _ = MessageBox.Show(ex.Message + @" - ChangeControlsToTheme", @"ChangeControlsToTheme Error"); }
     }
 
     private void MyButton_Click(object? sender, EventArgs e)
@@ -421,7 +437,16 @@ public partial class frmACSwitcher : RadForm
 
     private void rmiApplyTheme(object? sender, EventArgs e)
     {
-
+        try
+        {
+            // Each theme item's text is its theme's name; its index is what Settings keeps.
+            currentThemeInt = Array.IndexOf(themeNames, ((RadMenuItem)sender).Text);
+            Settings.Default.themeSetting = currentThemeInt;
+            Settings.Default.Save();
+            ChangeControlsToTheme(currentThemeInt);
+        }
+        catch (Exception ex)
+        { _ = MessageBox.Show(ex.Message + @" - rmiApplyTheme", @"rmiApplyTheme Error"); }
     }
 
     private void frmACSwitcher_KeyDown(object? sender, KeyEventArgs e)
