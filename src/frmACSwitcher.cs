@@ -341,13 +341,15 @@ public partial class frmACSwitcher : RadForm
                 }
             }
 
-            // On an exception this Close is skipped; the callers close fileToRead in their own
-            // catch blocks.
+            // On an exception this Close is skipped; the catch below closes fileToRead instead.
             fileToRead.Close();
             ResizeButtons();
         }
         catch (Exception ex)
-        { _ = MessageBox.Show(ex.Message + @" - LoadConfigFile", @"LoadConfigFile Error"); }
+        {
+            _ = MessageBox.Show(ex.Message + @" - LoadConfigFile", @"LoadConfigFile Error");
+            fileToRead?.Close();
+        }
     }
 
     private void ResizeButtons()

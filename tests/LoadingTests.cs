@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -12,11 +14,25 @@ public class LoadingTests
         Toolbar.WriteConfig(120, 80, "acc1, first", "", "acc2, Second Char");
         using var form = Toolbar.Start();
 
-        Assert.Equal(new System.Drawing.Point(120, 80), form.Location);
+        Assert.Equal(new Point(120, 80), form.Location);
         var buttons = Toolbar.Buttons(form);
         Assert.Equal(new[] { "CLOSE", "FIRST", "SECOND CHAR" }, buttons.Select(b => b.Text));
         Assert.Equal(new object[] { "acc1", "acc2" }, buttons.Skip(1).Select(b => b.Tag));
         var side = Toolbar.Field<Panel>(form, "pnlSide");
         Assert.Equal(buttons.Sum(b => b.Width + 3) + side.Width, form.Width);
+    }
+
+    [Fact]
+    public void ALineWithoutACommaStopsLoadingWithItsErrorAndCloseStillSavesThePosition()
+    {
+        Toolbar.WriteConfig(50, 50, "acc1, first", "no comma here", "acc2, second");
+        frmACSwitcher form = null;
+        var texts = Toolbar.ClosingMessageBoxes(() => form = Toolbar.Start());
+
+        Assert.Contains(texts, t => t.EndsWith(" - LoadConfigFile"));
+        Assert.Equal(new[] { "CLOSE", "FIRST" }, Toolbar.Buttons(form).Select(b => b.Text));
+        form.Location = new Point(300, 200);
+        Assert.Empty(Toolbar.ClosingMessageBoxes(() => Toolbar.Buttons(form)[0].PerformClick()));
+        Assert.Contains("[X]300[Y]200[END]", File.ReadAllLines(Toolbar.ConfigFile)[1]);
     }
 }
