@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AccountManager;
+using Xunit;
 
 namespace AccountManager.Tests;
 
@@ -26,13 +26,27 @@ internal static class Toolbar
         File.WriteAllLines(ConfigFile, header.Concat(lines));
     }
 
-    public static frmACSwitcher Start()
+    // Shows a new form; the texts of the message boxes that its start showed go into messages,
+    // and without that list it must show none.
+    public static frmACSwitcher Start(List<string>? messages = null)
     {
-        var form = new frmACSwitcher();
-        form.Show();
-        Application.DoEvents();
+        frmACSwitcher form = null;
+        var shown = ClosingMessageBoxes(() =>
+        {
+            form = new frmACSwitcher();
+            form.Show();
+            Application.DoEvents();
+        });
+        if (messages == null)
+            Assert.Empty(shown);
+        else
+            messages.AddRange(shown);
         return form;
     }
+
+    // Raises one of a control's events as Windows Forms does, e.g. "OnMouseDown".
+    public static void Raise(Control control, string method, EventArgs e) =>
+        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(control, new object[] { e });
 
     // A private field of the form: a control or menu item as the designer made it.
     public static T Field<T>(Form form, string name) =>
