@@ -43,15 +43,9 @@ public class RadButton : Button, ISupportInitialize
 {
     private string themeName = string.Empty;
 
-    public RadButton()
-    {
-        FlatStyle = FlatStyle.Flat;
-        ButtonElement = new RadButtonElement(this);
-    }
-
     public RadElement RootElement { get; } = new();
     public RadSvgImage? SvgImage { get; set; }
-    public RadButtonElement ButtonElement { get; }
+    public RadButtonElement ButtonElement => new(this);
 
     public string ThemeName
     {
