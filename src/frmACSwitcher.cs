@@ -134,22 +134,20 @@ public partial class frmACSwitcher : RadForm
                     return;
                 }
             }
-            else
-            {
-                //Figure out if the accounts file exists.  If not, create it.
-                if (!File.Exists(fullConfigPath + @"\" + configFilename))
-                {
-                    CreateConfigFile();
-                    _ = MessageBox.Show(@"New Configuration file created.  This text file will now open for modification.  Follow the instructions inside the file.  When done save the file and restart the program.");
-                    _ = Process.Start(fullConfigPath + @"\" + configFilename);
-                    // The form is already loading, so it cannot close here; frmMain_Shown checks
-                    // this flag and exits.
-                    stopProgram = true;
-                    return;
-                }
 
-                LoadConfigFile();
+            //Figure out if the accounts file exists.  If not, create it.
+            if (!File.Exists(fullConfigPath + @"\" + configFilename))
+            {
+                CreateConfigFile();
+                _ = MessageBox.Show(@"New Configuration file created.  This text file will now open for modification.  Follow the instructions inside the file.  When done save the file and restart the program.");
+                _ = Process.Start(fullConfigPath + @"\" + configFilename);
+                // The form is already loading, so it cannot close here; frmMain_Shown checks
+                // this flag and exits.
+                stopProgram = true;
+                return;
             }
+
+            LoadConfigFile();
             currentThemeInt = Settings.Default.themeSetting;
             ChangeControlsToTheme(currentThemeInt);
         }

@@ -11,14 +11,10 @@ namespace AccountManager.Tests;
 public class LoadingTests
 {
     [Fact]
-    public void AFirstStartMakesTheFolderAndTheNextWritesTheTemplateAndSaysSo()
+    public void AFirstStartMakesTheFolderWritesTheTemplateAndSaysSo()
     {
         if (Directory.Exists(Toolbar.ConfigFolder))
             Directory.Delete(Toolbar.ConfigFolder, true);
-        Toolbar.Start().Dispose();
-        Assert.True(Directory.Exists(Toolbar.ConfigFolder));
-        Assert.False(File.Exists(Toolbar.ConfigFile));
-
         var texts = new List<string>();
         Toolbar.Start(texts).Dispose();
         var lines = File.ReadAllLines(Toolbar.ConfigFile);

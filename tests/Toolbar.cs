@@ -30,6 +30,8 @@ internal static class Toolbar
     // and without that list it must show none.
     public static frmACSwitcher Start(List<string>? messages = null)
     {
+        // An earlier test's CLOSE leaves Application.Exit's quit waiting; here it ends no message box.
+        Application.DoEvents();
         frmACSwitcher form = null;
         var shown = ClosingMessageBoxes(() =>
         {
