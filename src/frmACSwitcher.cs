@@ -65,7 +65,10 @@ public partial class frmACSwitcher : RadForm
         try
         {
             // Both the list and the panel are cleared before reloading, since LoadConfigFile only
-            // adds buttons and would otherwise duplicate them.
+            // adds buttons and would otherwise duplicate them; the old buttons are disposed so
+            // their window handles are released.
+            foreach (var ct in flpData.Controls.Cast<Control>().ToList())
+                ct.Dispose();
             lstButtons.Clear();
             flpData.Controls.Clear();
             LoadConfigFile();
