@@ -205,9 +205,9 @@ public partial class frmACSwitcher : RadForm
             {
                 var ptr = process.MainWindowHandle;
                 // A minimized window must be restored first; SetForegroundWindow alone would not
-                // bring it out of the taskbar. 9 is the same value as SW_RESTORE.
+                // bring it out of the taskbar.
                 if (IsIconic(ptr))
-                    _ = ShowWindow(ptr, 9);
+                    _ = ShowWindow(ptr, SW_RESTORE);
 
                 // Remembered so HighlightButton can mark this account's button on the next timer
                 // tick.
