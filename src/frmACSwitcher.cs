@@ -251,9 +251,7 @@ public partial class frmACSwitcher : RadForm
         var intSecondPos = 0;
         var intEndPos = 0;
         string? theLine;
-        var intLength = 0;
         var intFirstPosComma = 0;
-        var intSecondPosComma = 0;
         var intStartFrom = 1;
         var x1 = string.Empty;
         var y1 = string.Empty;
@@ -313,12 +311,10 @@ public partial class frmACSwitcher : RadForm
                     // A line without a comma gives -1 here, and Substring then throws, which ends
                     // loading for all later lines.
                     intFirstPosComma = theLine.IndexOf(",", StringComparison.Ordinal);
-                    intSecondPosComma = 0;
-                    intLength = intFirstPosComma - intSecondPosComma;
 
                     // Text before the first comma is the account name (stored in Tag and matched
                     // against window titles); everything after it is the shown character name.
-                    var tmpIndex = theLine.Substring(0, intLength);
+                    var tmpIndex = theLine.Substring(0, intFirstPosComma);
                     var tmpText = theLine.Substring(intFirstPosComma + 1);
 
                     tmpIndex = tmpIndex.Trim();
@@ -367,10 +363,9 @@ public partial class frmACSwitcher : RadForm
             }
         }
 
-        var heightOffset = 0;
         // Height is fixed at 24; width is the sum of the button widths plus 3 px each, plus the
         // side panel, e.g. two 60 px buttons and a 72 px panel give 198.
-        Size = new Size(widthOfButtons + pnlSide.Width + heightOffset, 24);
+        Size = new Size(widthOfButtons + pnlSide.Width, 24);
     }
 
     //Create final close button
@@ -402,7 +397,6 @@ public partial class frmACSwitcher : RadForm
     {
         var x = 0;
         var y = 0;
-        var origNum = string.Empty;
 
         try
         {
@@ -525,7 +519,7 @@ public partial class frmACSwitcher : RadForm
         try
         {
             RadMessageBox.Cursor = Cursors.Hand;
-            var result = RadMessageBox.Show("- Click and Drag on the Move Icon to move the Program." +
+            _ = RadMessageBox.Show("- Click and Drag on the Move Icon to move the Program." +
                                    Environment.NewLine + "- Click on the Gear Icon to view the Main Menu." +
                                    Environment.NewLine +
                                    "- If the Window moves off the screen, press the R key and it will reset itself.",
