@@ -357,7 +357,7 @@ public partial class frmACSwitcher : RadForm
         {
             if (ct is RadButton)
             {
-                ((RadButton)ct).Text = ct.Text;
+                ct.Text = ct.Text;
                 widthOfButtons = widthOfButtons + ct.Width + 3;
                 numButtons++;
             }
