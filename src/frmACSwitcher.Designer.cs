@@ -252,7 +252,7 @@ partial class frmACSwitcher
         Text = "ACSWITCHER12345";
         ThemeName = "CrystalDark";
         Load += frmACSwitcher_Load;
-        Shown += frmMain_Shown;
+        Shown += frmACSwitcher_Shown;
         KeyDown += frmACSwitcher_KeyDown;
         MouseDown += btnMove_MouseDown;
         MouseMove += btnMove_MouseMove;

@@ -86,7 +86,7 @@ public partial class frmACSwitcher : RadForm
     private void RmiEditConfig_Click(object? sender, EventArgs e) => _ = Process.Start(fullConfigPath + @"\" + configFilename);
 
     //Show Form
-    private void frmMain_Shown(object? sender, EventArgs e)
+    private void frmACSwitcher_Shown(object? sender, EventArgs e)
     {
         try
         {
@@ -144,7 +144,7 @@ public partial class frmACSwitcher : RadForm
                 CreateConfigFile();
                 _ = MessageBox.Show(@"New Configuration file created.  This text file will now open for modification.  Follow the instructions inside the file.  When done save the file and restart the program.");
                 _ = Process.Start(fullConfigPath + @"\" + configFilename);
-                // The form is already loading, so it cannot close here; frmMain_Shown checks
+                // The form is already loading, so it cannot close here; frmACSwitcher_Shown checks
                 // this flag and exits.
                 stopProgram = true;
                 return;
@@ -314,17 +314,17 @@ public partial class frmACSwitcher : RadForm
 
                     // Text before the first comma is the account name (stored in Tag and matched
                     // against window titles); everything after it is the shown character name.
-                    var tmpIndex = theLine.Substring(0, intFirstPosComma);
-                    var tmpText = theLine.Substring(intFirstPosComma + 1);
+                    var accountName = theLine.Substring(0, intFirstPosComma);
+                    var characterName = theLine.Substring(intFirstPosComma + 1);
 
-                    tmpIndex = tmpIndex.Trim();
-                    tmpText = tmpText.Trim();
+                    accountName = accountName.Trim();
+                    characterName = characterName.Trim();
 
                     var btn = new RadButton
                     {
-                        Name = @"btn_" + tmpText + intStartFrom.ToString(),
-                        Tag = tmpIndex,
-                        Text = tmpText.ToUpper(),
+                        Name = @"btn_" + characterName + intStartFrom.ToString(),
+                        Tag = accountName,
+                        Text = characterName.ToUpper(),
                         AutoSize = true,
                         Font = fntStandardButton,
                         Margin = new Padding(0, 0, 0, 0),
@@ -461,7 +461,7 @@ public partial class frmACSwitcher : RadForm
 
     private void tmrClock_Tick(object? sender, EventArgs e)
     {
-        var acc = string.Empty;
+        var windowTitle = string.Empty;
         try
         {
             // The timer is stopped while scanning processes so a slow scan cannot overlap the next
@@ -475,12 +475,12 @@ public partial class frmACSwitcher : RadForm
                     continue;
 
 
-                acc = process.MainWindowTitle.ToUpper();
+                windowTitle = process.MainWindowTitle.ToUpper();
                 // The form's own title is "ACSWITCHER12345" (set in the designer), so this skip
                 // keeps the toolbar from matching itself when titles are checked.
                 if (process.MainWindowTitle.ToUpper().Contains("ACSWITCHER12345"))
                     continue;
-                HighlightButton(acc);
+                HighlightButton(windowTitle);
             }
 
             tmrClock.Start();
